@@ -1,0 +1,11 @@
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+
+namespace Outlook
+{
+	/// <summary>
+	/// Cancel is by ref, so a handler's assignment reaches the caller.
+	/// </summary>
+	[ComVisible(false)]
+	public delegate void OutlookBarPaneEvents_BeforeGroupSwitchEventHandler([In, MarshalAs(UnmanagedType.Interface)] OutlookBarGroup ToGroup, [In] ref bool Cancel);
+}
