@@ -11,6 +11,44 @@ namespace Outlook
 	[ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("Outlook.OutlookBarShortcutsEvents\0\0"), Guid("00063057-0000-0000-C000-000000000046")]
 	public class OutlookBarShortcutsClass : OutlookBarShortcuts, OutlookBarShortcutsEvents_Event, _OutlookBarShortcuts
 	{
+		[DispId(61440)]
+		public virtual extern Application Application
+		{
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(61440)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+
+		[DispId(61450)]
+		public virtual extern OlObjectClass Class
+		{
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(61450)]
+			get;
+		}
+
+		[DispId(61451)]
+		public virtual extern NameSpace Session
+		{
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(61451)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+
+		[DispId(61441)]
+		public virtual extern object Parent
+		{
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(61441)]
+			[return: MarshalAs(UnmanagedType.IDispatch)]
+			get;
+		}
+
+		[DispId(80)]
+		public virtual extern int Count
+		{
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(80)]
+			get;
+		}
+
 		[MethodImpl(MethodImplOptions.InternalCall), DispId(81)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public virtual extern OutlookBarShortcut Item([In, MarshalAs(UnmanagedType.Struct)] object Index);
@@ -27,5 +65,11 @@ namespace Outlook
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall), DispId(84)]
 		public virtual extern void Remove([In, MarshalAs(UnmanagedType.Struct)] object Index);
+
+		public virtual extern event OutlookBarShortcutsEvents_ShortcutAddEventHandler ShortcutAdd;
+
+		public virtual extern event OutlookBarShortcutsEvents_BeforeShortcutAddEventHandler BeforeShortcutAdd;
+
+		public virtual extern event OutlookBarShortcutsEvents_BeforeShortcutRemoveEventHandler BeforeShortcutRemove;
 	}
 }
