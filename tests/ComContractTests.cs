@@ -20,11 +20,11 @@ public class ComContractTests
 			var events = coClassInterface.GetInterfaces().Single(i => i.Name.EndsWith("_Event"));
 			var defaultInterface = coClassInterface.GetInterfaces().Single(i => i != events);
 			Assert.Equal(defaultInterface.GUID, coClassInterface.GUID);
-			foreach (var method in defaultInterface.GetMethods())
+			foreach (var member in defaultInterface.GetMembers())
 			{
-				var onClass = coClass.GetMethod(method.Name, method.GetParameters().Select(p => p.ParameterType).ToArray());
-				Assert.True(onClass != null, coClass.Name + " lacks " + method.Name);
-				Assert.Equal(DispId(method), DispId(onClass));
+				var onClass = coClass.GetMember(member.Name).SingleOrDefault();
+				Assert.True(onClass != null, coClass.Name + " lacks " + member.Name);
+				Assert.Equal(DispId(member), DispId(onClass));
 			}
 			var source = coClass.Assembly.GetType(coClass.GetCustomAttribute<ComSourceInterfacesAttribute>().Value.Split('\0')[0], true);
 			foreach (var method in source.GetMethods())
@@ -36,5 +36,5 @@ public class ComContractTests
 		}
 	}
 
-	static int DispId(MethodInfo method) => method.GetCustomAttribute<DispIdAttribute>().Value;
+	static int DispId(MemberInfo member) => member.GetCustomAttribute<DispIdAttribute>().Value;
 }
