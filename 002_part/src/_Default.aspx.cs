@@ -296,6 +296,7 @@ public partial class _Default : System.Web.UI.Page
         grid1.DataSource = dt;
         grid1.DataBind();
         grid1.HeaderRow.Visible = header;
+        grid1.ShowHeader = header;
 
         grid1.CellPadding = 0;
         grid1.CellSpacing = 0;
