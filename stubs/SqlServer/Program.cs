@@ -189,13 +189,15 @@ void Run(BinaryWriter reply, NpgsqlConnection pg, string sql, List<(string, obje
 			{
 				reply.Write((byte)0x81);
 				reply.Write((ushort)reader.FieldCount);
+				var sizes = new int[reader.FieldCount];
 				for (int i = 0; i < reader.FieldCount; i++)
 				{
 					reply.Write(0);
 					reply.Write((ushort)1);
-					int size = IntegerSize(reader.GetFieldType(i));
-					if (size > 0)
-						reply.Write(new byte[] { 0x26, (byte)size });
+					Type type = reader.GetFieldType(i);
+					sizes[i] = type == typeof(short) ? 2 : type == typeof(int) ? 4 : type == typeof(long) ? 8 : 0;
+					if (sizes[i] > 0)
+						reply.Write(new byte[] { 0x26, (byte)sizes[i] });
 					else
 					{
 						reply.Write((byte)0xE7);
@@ -209,7 +211,7 @@ void Run(BinaryWriter reply, NpgsqlConnection pg, string sql, List<(string, obje
 					reply.Write((byte)0xD1);
 					for (int i = 0; i < reader.FieldCount; i++)
 					{
-						int size = IntegerSize(reader.GetFieldType(i));
+						int size = sizes[i];
 						if (reader.IsDBNull(i))
 							reply.Write(size > 0 ? new byte[] { 0 } : new byte[] { 0xFF, 0xFF });
 						else if (size > 0)
@@ -236,8 +238,6 @@ void Run(BinaryWriter reply, NpgsqlConnection pg, string sql, List<(string, obje
 		Error(reply, (e as PostgresException)?.MessageText ?? e.Message);
 	}
 }
-
-static int IntegerSize(Type type) => type == typeof(short) ? 2 : type == typeof(int) ? 4 : type == typeof(long) ? 8 : 0;
 
 // An ERROR token (class 16, so SqlClient raises SqlException) and the DONE that ends the reply.
 static void Error(BinaryWriter reply, string message)
