@@ -39,6 +39,14 @@ public class MenuPageTests : IClassFixture<MenuProgram>
 		return client.PostAsync(page, new FormUrlEncodedContent(form));
 	}
 
+	// Runs SQL on the PostgreSQL database behind the SQL Server stand-in.
+	static void Menu(string sql)
+	{
+		using var process = Process.Start(new ProcessStartInfo("psql") { ArgumentList = { "-q", "-d", "fwmenu", "-c", sql } });
+		process.WaitForExit();
+		Assert.Equal(0, process.ExitCode);
+	}
+
 	async Task<string> SignIn()
 	{
 		var response = await PostBack("loginform.aspx", await client.GetStringAsync("loginform.aspx"),
@@ -58,8 +66,8 @@ public class MenuPageTests : IClassFixture<MenuProgram>
 	public async Task SignedInUserGetsTheHeaderAndTheMenu()
 	{
 		var page = await SignIn();
-		Assert.Contains("<span id=\"lblWelcome\">Jane Doe</span>", page);
-		Assert.Contains("<span id=\"lblCompany\">Acme Ltd</span> | <span id=\"lblLocation\">Main Office</span> | <span id=\"lblAccYear\">2026-27</span>", page);
+		Assert.Contains("<span id=\"lblWelcome\">Jane&nbsp;Doe</span>", page);
+		Assert.Contains("<span id=\"lblCompany\">Acme&nbsp;Ltd</span> | <span id=\"lblLocation\">Main&nbsp;Office</span> | <span id=\"lblAccYear\">2026-27</span>", page);
 		// Main entries in OrderBy order, numbered by position.
 		Assert.Matches("InvokeMenu\\(&#39;1&#39;, this\\)[^>]*>Finance<.*InvokeMenu\\(&#39;2&#39;, this\\)[^>]*>Human&nbsp;Resources<.*InvokeMenu\\(&#39;3&#39;, this\\)[^>]*>Inventory<", page);
 		Assert.Contains("InvokeMenu(&#39;2.2&#39;, this)\" onmouseover=\"MOver(this)\" onmouseout=\"MOut(this)\">Personnel<", page);
@@ -71,6 +79,41 @@ public class MenuPageTests : IClassFixture<MenuProgram>
 		// No header rows, so the row numbers that HideMenuItem gets point at the title rows.
 		Assert.DoesNotContain("<th", page);
 		Assert.Contains("HideMenuItem(this, 4)", page);
+	}
+
+	[Fact]
+	public async Task PageLoadsGiveTheirDatabaseConnectionBack()
+	{
+		await SignIn();
+		// Client ends of established connections to the stand-in's port 1433 (hex 0599).
+		int Connections() => File.ReadLines("/proc/net/tcp").Count(line => line.Split(' ', StringSplitOptions.RemoveEmptyEntries) is var f && f[2].EndsWith(":0599") && f[3] == "01");
+		var before = Connections();
+		for (int i = 0; i < 3; i++)
+			await client.GetStringAsync("_Default.aspx");
+		Assert.Equal(before, Connections());
+	}
+
+	[Fact]
+	public async Task EmptyMenusAndTenthEntriesStillRender()
+	{
+		// Ten main entries, of which the fourth to ninth have no sub menus and the tenth has one
+		// without transaction types; under General Ledger ("1.1") ten transaction types, of which
+		// the third to ninth have no menu items.
+		Menu("INSERT INTO FW_HierarchyDTL SELECT 100 + n, NULL, 'Main ' || n, NULL, NULL, NULL, 'Y', 3 + n FROM generate_series(1, 7) n;" +
+			"INSERT INTO FW_HierarchyDTL VALUES (108, 107, 'Sub Ten', NULL, NULL, NULL, 'Y', 1);" +
+			"INSERT INTO FW_HierarchyDTL SELECT 110 + n, 4, 'Type ' || n, NULL, NULL, NULL, 'Y', 12 + n FROM generate_series(1, 8) n;" +
+			"INSERT INTO FW_HierarchyDTL VALUES (200, 118, 'Tenth Item', 'TI', 'S200', 'TenthItem.aspx', 'Y', 1)");
+		try
+		{
+			var page = await SignIn();
+			Assert.Matches("InvokeMenu\\(&#39;4&#39;, this\\)[^>]*>Main&nbsp;1<", page);
+			Assert.Matches("InvokeMenu\\(&#39;10.1&#39;, this\\)[^>]*>Sub&nbsp;Ten<", page);
+			Assert.Matches("(?s)Type&nbsp;8<.*HideMenuItem\\(this, 28\\).*<a href=\"TenthItem.aspx\\?Session=S200\" target=\"IFPages\">", page);
+		}
+		finally
+		{
+			Menu("DELETE FROM FW_HierarchyDTL WHERE ID >= 100");
+		}
 	}
 
 	[Fact]

@@ -24,7 +24,7 @@ function InvokeMenu(id, cell) {
 	var main = id.indexOf('.') < 0, grids = document.getElementsByTagName('table');
 	for (var i = 0; i < grids.length; i++) {
 		var g = grids[i].id;
-		if ((main && /^[1-9]$/.test(g)) || /^\d\.\d$/.test(g))
+		if ((main && /^[1-9]\d*$/.test(g)) || /^\d+\.\d+$/.test(g))
 			grids[i].style.display = (g == id || g == (main ? id + '.1' : id)) ? '' : 'none';
 	}
 	var cells = cell.parentNode.cells;

@@ -32,18 +32,19 @@ public partial class _Default : System.Web.UI.Page
         //Set FrameWork Connection
         FWCon = setConnection();
 
-        //Load Main Menus 
-        LoadMainMenus();
+        //Load Main Menus, then close the connection
+        using (FWCon)
+            LoadMainMenus();
 
         //Sign out Click
         lbSignOut.Click += new EventHandler(lbSignOut_Click);
 
         //Show Signed in Information
-        lblWelcome.Text = Session["LogeedUser"] + "".Trim().Replace(" ", "&nbsp;");
+        lblWelcome.Text = (Session["LogeedUser"] + "").Trim().Replace(" ", "&nbsp;");
         lblCurrentDate.Text = DateTime.Now.ToString("dd-MMM-yyyy hh:mm");
-        lblCompany.Text = Session["sessionCompany"] + "".Trim().Replace(" ", "&nbsp;");
-        lblLocation.Text = Session["sessionLocation"] + "".Trim().Replace(" ", "&nbsp;");
-        lblAccYear.Text = Session["sessionAccyear"] + "".Trim().Replace(" ", "&nbsp;");
+        lblCompany.Text = (Session["sessionCompany"] + "").Trim().Replace(" ", "&nbsp;");
+        lblLocation.Text = (Session["sessionLocation"] + "").Trim().Replace(" ", "&nbsp;");
+        lblAccYear.Text = (Session["sessionAccyear"] + "").Trim().Replace(" ", "&nbsp;");
 
         //Add Script to Clear the highlighted area
         txtSearch.Attributes.Add("onchange", "killHighLight();");
@@ -101,6 +102,9 @@ public partial class _Default : System.Web.UI.Page
 
         int intCount = DS.Tables[0].Rows.Count;
         int intIncrement = 0;
+        // A main entry without sub menus gets no sub menu grid.
+        if (intCount == 0)
+            return;
         //Sub Menu Table
         DataTable WDataTable = new DataTable();
 
@@ -239,8 +243,8 @@ public partial class _Default : System.Web.UI.Page
         DataSet DS = SetGridDataset(FWCon, SQLQuery1, P_ID);
 
         //Generate the grid
-        int intP = Int32.Parse(intID.Substring(intID.Length - 1, 1))-1;
-        // The position comes from the last character of the id, so "1.2.3" fills slot 2 of
+        int intP = Int32.Parse(intID.Substring(intID.LastIndexOf('.') + 1))-1;
+        // The position comes from the last part of the id, so "1.2.3" fills slot 2 of
         // GeneralGV, the array LoadTransType sized for the current sub menu.
         GeneralGV[intP] = getGridView(DS.Tables[0], false, intID);
     }
@@ -286,22 +290,23 @@ public partial class _Default : System.Web.UI.Page
         grid1.ID = intID;
 
         //if its an item menu then attach the row builder
-        if (intID.Length == 5)
+        if (intID.Split('.').Length == 3)
         {
             grid1.RowDataBound += new GridViewRowEventHandler(GV1_5_RowDataBound);
         }
-        if (intID.Length > 1)
+        if (intID.Contains("."))
             grid1.Width = Unit.Percentage(100);
 
         grid1.DataSource = dt;
         grid1.DataBind();
-        grid1.HeaderRow.Visible = header;
+        if (grid1.HeaderRow != null)
+            grid1.HeaderRow.Visible = header;
         grid1.ShowHeader = header;
 
         grid1.CellPadding = 0;
         grid1.CellSpacing = 0;
         grid1.CssClass = "NoBorder";
-        if (intID.Length == 5)
+        if (intID.Split('.').Length == 3)
         {
             grid1.CellSpacing = 8;
         }
@@ -336,7 +341,7 @@ public partial class _Default : System.Web.UI.Page
             }
         }
         // If the GridView based on Sub Menu
-        else if (intID.Length == 1)
+        else if (!intID.Contains("."))
         {
             //Loop to set the Sub Menu
             for (int i = 0; i < grid1.Rows[0].Cells.Count; i++)
@@ -363,7 +368,7 @@ public partial class _Default : System.Web.UI.Page
         }
 
         //If its not the main menu or sub menu then hide the grid
-        if (intID != "0" && intID != "1" && intID != "1.1" && intID.Length != 5)
+        if (intID != "0" && intID != "1" && intID != "1.1" && intID.Split('.').Length != 3)
             grid1.Attributes.Add("style", "display:None");
 
         return grid1;
@@ -381,9 +386,9 @@ public partial class _Default : System.Web.UI.Page
         e.Row.Cells[1].CssClass = "TransItem";
 
         HyperLink WHyperlink = new HyperLink();
-        // Empty cells render as "&#160;", which is stripped so a blank DocName does not end up in
-        // the URL.
-        WHyperlink.NavigateUrl = e.Row.Cells[4].Text.Replace("&#160;", "").Trim() + "?Session=" + e.Row.Cells[3].Text.Trim();
+        // Empty cells render as "&nbsp;", which is stripped so a blank DocName or Session_ID does
+        // not end up in the URL.
+        WHyperlink.NavigateUrl = e.Row.Cells[4].Text.Replace("&nbsp;", "").Trim() + "?Session=" + e.Row.Cells[3].Text.Replace("&nbsp;", "").Trim();
         WHyperlink.Text = e.Row.Cells[1].Text.Trim().Replace(" ", "&nbsp;");
         // Opens the page in the frame named IFPages instead of replacing this page.
         WHyperlink.Target = "IFPages";
