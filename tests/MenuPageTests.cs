@@ -12,13 +12,16 @@ using Xunit;
 // Starts the menu program with 002_part/start for these tests, and stops it after them.
 public sealed class MenuProgram : IDisposable
 {
-	public MenuProgram() => Run("");
+	public MenuProgram() => Start("");
 
-	public void Dispose() => Run("stop");
+	public void Dispose() => Start("stop");
 
-	static void Run(string argument)
+	static void Start(string argument) => Run(new ProcessStartInfo(Path.GetFullPath("../../../../002_part/start", AppContext.BaseDirectory), argument));
+
+	// Runs a command to its end and checks that it succeeded.
+	public static void Run(ProcessStartInfo command)
 	{
-		using var process = Process.Start(Path.GetFullPath("../../../../002_part/start", AppContext.BaseDirectory), argument);
+		using var process = Process.Start(command);
 		process.WaitForExit();
 		Assert.Equal(0, process.ExitCode);
 	}
@@ -40,12 +43,7 @@ public class MenuPageTests : IClassFixture<MenuProgram>
 	}
 
 	// Runs SQL on the PostgreSQL database behind the SQL Server stand-in.
-	static void Menu(string sql)
-	{
-		using var process = Process.Start(new ProcessStartInfo("psql") { ArgumentList = { "-q", "-d", "fwmenu", "-c", sql } });
-		process.WaitForExit();
-		Assert.Equal(0, process.ExitCode);
-	}
+	static void Menu(string sql) => MenuProgram.Run(new ProcessStartInfo("psql") { ArgumentList = { "-q", "-d", "fwmenu", "-c", sql } });
 
 	async Task<string> SignIn()
 	{
