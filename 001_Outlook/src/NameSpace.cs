@@ -6,7 +6,7 @@ namespace Outlook
 	/// The session object that Session returns. This library declares none of its members.
 	/// </summary>
 	[ComImport]
-	[Guid("00063002-0000-0000-C000-000000000046"), TypeLibType((short)4160)]
+	[Guid("00063002-0000-0000-C000-000000000046"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface NameSpace
 	{
 	}

@@ -6,11 +6,11 @@ using System.Runtime.CompilerServices;
 namespace Outlook
 {
 	/// <summary>
-	/// Flags 4160 mark this dual and dispatchable. Early-bound calls go by vtable slot, so member
+	/// The flags mark this dual and dispatchable. Early-bound calls go by vtable slot, so member
 	/// order must not change.
 	/// </summary>
 	[ComImport]
-	[Guid("00063073-0000-0000-C000-000000000046"), TypeLibType((short)4160), DefaultMember("Name")]
+	[Guid("00063073-0000-0000-C000-000000000046"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), DefaultMember("Name")]
 	public interface OutlookBarGroup
 	{
 		[DispId(61440)]

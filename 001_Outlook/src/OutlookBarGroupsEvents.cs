@@ -5,11 +5,11 @@ using System.Runtime.CompilerServices;
 namespace Outlook
 {
 	/// <summary>
-	/// InterfaceType 2 means dispatch-only. Handlers are called by DispId, so the ids must stay as
+	/// Dispatch-only interface. Handlers are called by DispId, so the ids must stay as
 	/// they are.
 	/// </summary>
 	[ComImport]
-	[Guid("0006307B-0000-0000-C000-000000000046"), TypeLibType((short)4096), InterfaceType((short)2)]
+	[Guid("0006307B-0000-0000-C000-000000000046"), TypeLibType(TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	public interface OutlookBarGroupsEvents
 	{
 		/// <summary>

@@ -9,7 +9,7 @@ namespace Outlook
 	/// Dispatch-only source interface. The client calls these handlers by DispId.
 	/// </summary>
 	[ComImport]
-	[Guid("0006307A-0000-0000-C000-000000000046"), TypeLibType((short)4096), InterfaceType((short)2)]
+	[Guid("0006307A-0000-0000-C000-000000000046"), TypeLibType(TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	public interface OutlookBarPaneEvents
 	{
 		/// <summary>

@@ -7,11 +7,11 @@ using System.Security;
 namespace Outlook
 {
 	/// <summary>
-	/// Dual interface (flags 4160). Keep the member order, since early-bound calls use vtable
+	/// Dual interface. Keep the member order, since early-bound calls use vtable
 	/// slots.
 	/// </summary>
 	[ComImport]
-	[Guid("00063075-0000-0000-C000-000000000046"), TypeLibType((short)4160), DefaultMember("Name")]
+	[Guid("00063075-0000-0000-C000-000000000046"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), DefaultMember("Name")]
 	public interface OutlookBarShortcut
 	{
 		[DispId(61440)]

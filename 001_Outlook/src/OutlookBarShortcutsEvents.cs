@@ -8,7 +8,7 @@ namespace Outlook
 	/// Dispatch-only interface. The client calls these handlers by DispId, so the ids must stay.
 	/// </summary>
 	[ComImport]
-	[Guid("0006307C-0000-0000-C000-000000000046"), TypeLibType((short)4096), InterfaceType((short)2)]
+	[Guid("0006307C-0000-0000-C000-000000000046"), TypeLibType(TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	public interface OutlookBarShortcutsEvents
 	{
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(61441)]

@@ -6,11 +6,11 @@ using System.Runtime.CompilerServices;
 namespace Outlook
 {
 	/// <summary>
-	/// Dual interface (flags 4160). Groups is the default member through DispId 0, so keep the
+	/// Dual interface. Groups is the default member through DispId 0, so keep the
 	/// member order.
 	/// </summary>
 	[ComImport]
-	[Guid("00063071-0000-0000-C000-000000000046"), TypeLibType((short)4160), DefaultMember("Groups")]
+	[Guid("00063071-0000-0000-C000-000000000046"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), DefaultMember("Groups")]
 	public interface OutlookBarStorage
 	{
 		[DispId(61440)]

@@ -5,10 +5,10 @@ using System.Runtime.CompilerServices;
 namespace Outlook
 {
 	/// <summary>
-	/// Dual interface (flags 4160). Member order sets the vtable slots and must not change.
+	/// Dual interface. Member order sets the vtable slots and must not change.
 	/// </summary>
 	[ComImport]
-	[Guid("0006303F-0000-0000-C000-000000000046"), TypeLibType((short)4160)]
+	[Guid("0006303F-0000-0000-C000-000000000046"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface Pages
 	{
 		[DispId(61440)]

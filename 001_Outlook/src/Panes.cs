@@ -5,10 +5,10 @@ using System.Runtime.CompilerServices;
 namespace Outlook
 {
 	/// <summary>
-	/// Dual interface (flags 4160). It is read-only, with only Count and Item.
+	/// Dual interface. It is read-only, with only Count and Item.
 	/// </summary>
 	[ComImport]
-	[Guid("00063009-0000-0000-C000-000000000046"), TypeLibType((short)4160)]
+	[Guid("00063009-0000-0000-C000-000000000046"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface Panes
 	{
 		[DispId(61440)]

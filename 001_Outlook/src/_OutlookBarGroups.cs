@@ -6,11 +6,11 @@ using System.Runtime.CompilerServices;
 namespace Outlook
 {
 	/// <summary>
-	/// Default interface of OutlookBarGroupsClass (flags 4160, dual). Its members stand on that class
+	/// Default interface of OutlookBarGroupsClass (dual). Its members stand on that class
 	/// with the same DispIds, so neither may change alone.
 	/// </summary>
 	[ComImport]
-	[Guid("00063072-0000-0000-C000-000000000046"), TypeLibType((short)4160), DefaultMember("Item")]
+	[Guid("00063072-0000-0000-C000-000000000046"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), DefaultMember("Item")]
 	public interface _OutlookBarGroups
 	{
 		[DispId(61440)]
