@@ -134,7 +134,7 @@ public partial class _Default : System.Web.UI.Page
         SubRow.Controls.Add(getGridView(WDataTable, false, intID.ToString()));
     }
 
-    private void LoadTransType(string P_ID, string intID)
+    private void LoadTransType(string P_ID, string strID)
     {
         //Fetch all transaction types
         DataSet DS = SetGridDataset(FWCon, SQLQuery1, P_ID);
@@ -174,11 +174,11 @@ public partial class _Default : System.Web.UI.Page
                 WDataTable.Rows.Add(WDataRow);
             }
             //Load menus from database
-            LoadMenus(DS.Tables[0].Rows[i].ItemArray[0].ToString(), intID.ToString() + "." + (i + 1).ToString());
+            LoadMenus(DS.Tables[0].Rows[i].ItemArray[0].ToString(), strID + "." + (i + 1).ToString());
         }
 
         //Generate Grid from table
-        GridView G1 = getGridView(WDataTable, false, intID);
+        GridView G1 = getGridView(WDataTable, false, strID);
 
         //Set the controls to the generated grid
         setGrid(G1);
@@ -237,16 +237,16 @@ public partial class _Default : System.Web.UI.Page
         }
     }
 
-    private void LoadMenus(string P_ID, string intID)
+    private void LoadMenus(string P_ID, string strID)
     {
         //Fetch all menu items
         DataSet DS = SetGridDataset(FWCon, SQLQuery1, P_ID);
 
         //Generate the grid
-        int intP = Int32.Parse(intID.Substring(intID.LastIndexOf('.') + 1))-1;
+        int intP = Int32.Parse(strID.Substring(strID.LastIndexOf('.') + 1))-1;
         // The position comes from the last part of the id, so "1.2.3" fills slot 2 of
         // GeneralGV, the array LoadTransType sized for the current sub menu.
-        GeneralGV[intP] = getGridView(DS.Tables[0], false, intID);
+        GeneralGV[intP] = getGridView(DS.Tables[0], false, strID);
     }
 
     #endregion
@@ -284,17 +284,17 @@ public partial class _Default : System.Web.UI.Page
     #endregion
     #region //Controls
 
-    private GridView getGridView(DataTable dt, Boolean header, string intID)
+    private GridView getGridView(DataTable dt, Boolean header, string strID)
     {
         GridView grid1 = new GridView();
-        grid1.ID = intID;
+        grid1.ID = strID;
 
         //if its an item menu then attach the row builder
-        if (intID.Split('.').Length == 3)
+        if (strID.Split('.').Length == 3)
         {
-            grid1.RowDataBound += new GridViewRowEventHandler(GV1_5_RowDataBound);
+            grid1.RowDataBound += new GridViewRowEventHandler(ItemGrid_RowDataBound);
         }
-        if (intID.Contains("."))
+        if (strID.Contains("."))
             grid1.Width = Unit.Percentage(100);
 
         grid1.DataSource = dt;
@@ -306,15 +306,15 @@ public partial class _Default : System.Web.UI.Page
         grid1.CellPadding = 0;
         grid1.CellSpacing = 0;
         grid1.CssClass = "NoBorder";
-        if (intID.Split('.').Length == 3)
+        if (strID.Split('.').Length == 3)
         {
             grid1.CellSpacing = 8;
         }
 
-        int Filter = 1;
+        int intEntry = 1;
 
         //If the GridView based on Main Menu
-        if (intID == "0")
+        if (strID == "0")
         {
             //Loop to set the Main Menu
             for (int i = 0; i < grid1.Rows[0].Cells.Count; i++)
@@ -341,24 +341,24 @@ public partial class _Default : System.Web.UI.Page
             }
         }
         // If the GridView based on Sub Menu
-        else if (!intID.Contains("."))
+        else if (!strID.Contains("."))
         {
             //Loop to set the Sub Menu
             for (int i = 0; i < grid1.Rows[0].Cells.Count; i++)
             {
-                // Even cells hold entries and odd cells hold separators. Filter numbers entries
+                // Even cells hold entries and odd cells hold separators. intEntry numbers entries
                 // only, so the third entry of sub menu 2 invokes "2.3".
                 if (i % 2 == 0)
                 {
                     grid1.Rows[0].Cells[i].Text = grid1.Rows[0].Cells[i].Text.Trim().Replace(" ", "&nbsp;");
-                    grid1.Rows[0].Cells[i].Attributes.Add("onclick", ("InvokeMenu('" + intID + "." + Filter.ToString() + "', this)"));
+                    grid1.Rows[0].Cells[i].Attributes.Add("onclick", ("InvokeMenu('" + strID + "." + intEntry.ToString() + "', this)"));
                     grid1.Rows[0].Cells[i].Attributes.Add("onmouseover", ("MOver(this)"));
                     grid1.Rows[0].Cells[i].Attributes.Add("onmouseout", ("MOut(this)"));
                     if (i == 0)
                         grid1.Rows[0].Cells[i].CssClass = "SubMenuDown";
                     else
                         grid1.Rows[0].Cells[i].CssClass = "SubMenuUp";
-                    Filter++;
+                    intEntry++;
                 }
                 else
                 {
@@ -368,14 +368,14 @@ public partial class _Default : System.Web.UI.Page
         }
 
         //If its not the main menu or sub menu then hide the grid
-        if (intID != "0" && intID != "1" && intID != "1.1" && intID.Split('.').Length != 3)
+        if (strID != "0" && strID != "1" && strID != "1.1" && strID.Split('.').Length != 3)
             grid1.Attributes.Add("style", "display:None");
 
         return grid1;
     }
 
     //re-structure the menu grid
-    void GV1_5_RowDataBound(object sender, GridViewRowEventArgs e)
+    void ItemGrid_RowDataBound(object sender, GridViewRowEventArgs e)
     {
         if (e.Row.RowType != DataControlRowType.DataRow)
             return;
