@@ -9,14 +9,14 @@ using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Xunit;
 
-// Starts the menu program with 002_part/start for these tests, and stops it after them.
+// Starts the menu program with Menu/start for these tests, and stops it after them.
 public sealed class MenuProgram : IDisposable
 {
 	public MenuProgram() => Start("");
 
 	public void Dispose() => Start("stop");
 
-	static void Start(string argument) => Run(new ProcessStartInfo(Path.GetFullPath("../../../../002_part/start", AppContext.BaseDirectory), argument));
+	static void Start(string argument) => Run(new ProcessStartInfo(Path.GetFullPath("../../../../Menu/start", AppContext.BaseDirectory), argument));
 
 	// Runs a command to its end and checks that it succeeded.
 	public static void Run(ProcessStartInfo command)

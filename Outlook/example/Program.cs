@@ -1,6 +1,6 @@
 // Runs each job of the interop library against the host stand-in in stubs/Outlook.
 // Arguments: a group name, then its shortcuts as Name=Target; the next bare name starts a group.
-// e.g. dotnet run --project 001_Outlook/example -- Mail Inbox=/Inbox Sent=/Sent Tools Notes=/Notes Mail
+// e.g. dotnet run --project Outlook/example -- Mail Inbox=/Inbox Sent=/Sent Tools Notes=/Notes Mail
 using System;
 using System.Linq;
 using Outlook;
